@@ -1,0 +1,7 @@
+using UnityEngine;
+namespace uxLib.Ads
+{
+	public abstract class AdNetwork : MonoBehaviour
+	{
+	}
+}
