@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using uxLib.GameCenter;
-
 namespace uxLib.GameCenter
 {
 	public enum SyncStates
